@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Filamenteros.Back;
+using Newtonsoft.Json;
+
+namespace Filamenteros.Back
+{
+    public class setupGlobals
+    {
+        /// <summary>
+        /// Loads the settings and all nine language files into Globals. It must run before any
+        /// screen reads Globals.
+        /// </summary>
+        public void readGlobals()
+        {
+            string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            var dataPath = Path.Combine(folderPath, "FilamenterosApp");
+
+            string path = Path.Combine(Path.Combine(dataPath), "userSettings.txt");
+
+            var settings = new List<SettingsImage>();
+            // Entry 0 is required; an empty list or a missing file throws here.
+            settings = JsonConvert.DeserializeObject<List<SettingsImage>>(File.ReadAllText(path));
+
+            Globals.kwhPrice = settings[0].kwhPrice;
+            Globals.currency = settings[0].currency;
+            Globals.language = settings[0].language;
+
+            string pathFile2 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "czech.txt");
+            string pathFile3 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "english.txt");
+            string pathFile4 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "russian.txt");
+            string pathFile5 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "french.txt");
+            string pathFile6 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "spanish.txt");
+            string pathFile7 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "polish.txt");
+            string pathFile8 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "german.txt");
+            string pathFile9 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "swedish.txt");
+            string pathFile10 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "norse.txt");
+
+            // Each loop keeps only the last line read, so every language file must hold its whole
+            // table on its final line. An empty file leaves the global null.
+            using (StreamReader sr = new StreamReader(pathFile2))
+            {
+                while (!sr.EndOfStream)
+                {
+                    Globals.czechLanguage = sr.ReadLine();
+                }
+            }
+
+            using (StreamReader sr = new StreamReader(pathFile3))
+            {
+                while (!sr.EndOfStream)
+                {
+                    Globals.englishLanguage = sr.ReadLine();
+                }
+            }
+
+            using (StreamReader sr = new StreamReader(pathFile4))
+            {
+                while (!sr.EndOfStream)
+                {
+                    Globals.russianLanguage = sr.ReadLine();
+                }
+            }
+
+            using (StreamReader sr = new StreamReader(pathFile5))
+            {
+                while (!sr.EndOfStream)
+                {
+                    Globals.frenchLanguage = sr.ReadLine();
+                }
+            }
+
+            using (StreamReader sr = new StreamReader(pathFile6))
+            {
+                while (!sr.EndOfStream)
+                {
+                    Globals.spanishLanguage = sr.ReadLine();
+                }
+            }
+
+            using (StreamReader sr = new StreamReader(pathFile7))
+            {
+                while (!sr.EndOfStream)
+                {
+                    Globals.polishLanguage = sr.ReadLine();
+                }
+            }
+
+            using (StreamReader sr = new StreamReader(pathFile8))
+            {
+                while (!sr.EndOfStream)
+                {
+                    Globals.germanLanguage = sr.ReadLine();
+                }
+            }
+
+            using (StreamReader sr = new StreamReader(pathFile9))
+            {
+                while (!sr.EndOfStream)
+                {
+                    Globals.swedishLanguage = sr.ReadLine();
+                }
+            }
+
+            // All nine files are opened, so any one that is missing throws, even when that
+            // language is not selected.
+            using (StreamReader sr = new StreamReader(pathFile10))
+            {
+                while (!sr.EndOfStream)
+                {
+                    Globals.norseLanguage = sr.ReadLine();
+                }
+            }
+        }
+    }
+}
