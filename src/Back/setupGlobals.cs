@@ -27,15 +27,15 @@ namespace Filamenteros.Back
             Globals.currency = settings[0].currency;
             Globals.language = settings[0].language;
 
-            string pathFile2 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "czech.txt");
-            string pathFile3 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "english.txt");
-            string pathFile4 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "russian.txt");
-            string pathFile5 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "french.txt");
-            string pathFile6 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "spanish.txt");
-            string pathFile7 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "polish.txt");
-            string pathFile8 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "german.txt");
-            string pathFile9 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "swedish.txt");
-            string pathFile10 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "norse.txt");
+            string pathFile2 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "Czech.txt");
+            string pathFile3 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "English.txt");
+            string pathFile4 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "Russian.txt");
+            string pathFile5 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "French.txt");
+            string pathFile6 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "Spanish.txt");
+            string pathFile7 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "Polish.txt");
+            string pathFile8 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "German.txt");
+            string pathFile9 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "Swedish.txt");
+            string pathFile10 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "Norse.txt");
 
             // Each loop keeps only the last line read, so every language file must hold its whole
             // table on its final line. An empty file leaves the global null.

@@ -4,7 +4,6 @@ using System.IO;
 using System.Threading;
 using Filamenteros.Back;
 using Filamenteros.Images;
-using Filamenteros.Images.New;
 using Filamenteros.Showing;
 using Newtonsoft.Json;
 
