@@ -55,6 +55,8 @@ namespace Filamenteros.Adding
             {
                 language = norseLanguage;
             }
+            // The stored price may hold a comma ("0,12") or a dot ("0.5").
+            kwh = decimal.Parse(kwhPrice.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
             // The Personal folder is the user's documents folder, and all data files live under
             // FilamenterosApp inside it.
             string path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal); //dokumenty
@@ -110,8 +112,8 @@ namespace Filamenteros.Adding
                             selling.electricityCost = Math.Round (wattage * decimal.Parse (split[0]) / 1000 * kwh, 2).ToString ();
                             // Integer parsing of the hours means Time must start with a whole
                             // number, or this line throws.
-                            selling.profitOne = (sellingPrice - (modelImage[i-1].Cost + wattage * int.Parse (split[0]) / 1000)).ToString();
-                            selling.profitAll = ((sellingPrice - (modelImage[i-1].Cost + wattage * int.Parse (split[0]) / 1000)) * soldTimes).ToString();
+                            selling.profitOne = (sellingPrice - (modelImage[i-1].Cost + wattage * int.Parse (split[0]) / 1000 * kwh)).ToString();
+                            selling.profitAll = ((sellingPrice - (modelImage[i-1].Cost + wattage * int.Parse (split[0]) / 1000 * kwh)) * soldTimes).ToString();
                             // Adds the model's cost to the electricity cost, which was already
                             // rounded to two decimals and stored as text.
                             selling.costToPrint = decimal.Parse(modelImage[i-1].Cost.ToString()) + decimal.Parse (selling.electricityCost);

@@ -103,10 +103,9 @@ namespace Filamenteros.Editing
             // The sales list is shown first so the user can pick a row number.
             sh.showSellingWithout();
 
-            FileInfo fI = new FileInfo(pathModels2);
+            FileInfo fI = new FileInfo(pathModels);
 
-            // The size check is on the models file, not the sales file. A models file of 5 bytes
-            // or less blocks editing.
+            // A sales file of 5 bytes or less blocks editing.
             if (fI.Length > 5)
             {
                 Console.WriteLine("");
@@ -205,19 +204,17 @@ namespace Filamenteros.Editing
                             decimal onlyFilament = decimal.Parse(models[i - 1].costToPrint.ToString()) - decimal.Parse(models[i - 1].electricityCost.ToString());
                             // ogCons of "0" throws DivideByZeroException, and non-numeric grams
                             // throw FormatException. The parse follows the current culture.
-                            decimal newCostToPrint = Math.Round((onlyFilament / decimal.Parse(ogCons) * decimal.Parse(Cons)), 2);
+                            // The electricity cost is added back to the scaled filament share.
+                            decimal newCostToPrint = Math.Round((onlyFilament / decimal.Parse(ogCons) * decimal.Parse(Cons)), 2) + decimal.Parse(models[i - 1].electricityCost);
 
-                            // Profit is computed from the costToPrint stored before this edit,
-                            // because the new cost is only assigned two lines below. For example,
+                            // Profit comes from the new cost to print. For example,
                             // 10.00 - 5.00 = 5.00 per sale.
-                            decimal ProfitOne = Math.Round((decimal.Parse(models[i - 1].sellingPrice.ToString()) - decimal.Parse(models[i - 1].costToPrint.ToString())), 2);
+                            decimal ProfitOne = Math.Round((decimal.Parse(models[i - 1].sellingPrice.ToString()) - newCostToPrint), 2);
 
                             // Total profit is the profit per sale times the number sold, for
                             // example 5.00 * 3 = 15.00.
                             decimal ProfitAll = Math.Round(ProfitOne * decimal.Parse(models[i - 1].soldTimes.ToString()), 2);
 
-                            // The electricity cost is not added back, so the stored costToPrint
-                            // becomes the filament-only share.
                             models[i - 1].costToPrint = newCostToPrint;
                             models[i - 1].profitOne = ProfitOne.ToString();
                             models[i - 1].profitAll = ProfitAll.ToString();

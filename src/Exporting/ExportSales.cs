@@ -16,10 +16,45 @@ namespace Filamenteros.Exporting
     {
         public void exportSales()
         {
-            // lang is never set from Globals.language in this method, so the header below always
-            // shows "string".
             string lang = "string";
             string currencyString = "string";
+
+            if (Globals.language == "1")
+            {
+                lang = Globals.englishLanguage;
+            }
+            else if (Globals.language == "2")
+            {
+                lang = Globals.czechLanguage;
+            }
+            else if (Globals.language == "3")
+            {
+                lang = Globals.russianLanguage;
+            }
+            else if (Globals.language == "4")
+            {
+                lang = Globals.frenchLanguage;
+            }
+            else if (Globals.language == "5")
+            {
+                lang = Globals.spanishLanguage;
+            }
+            else if (Globals.language == "6")
+            {
+                lang = Globals.polishLanguage;
+            }
+            else if (Globals.language == "7")
+            {
+                lang = Globals.germanLanguage;
+            }
+            else if (Globals.language == "8")
+            {
+                lang = Globals.swedishLanguage;
+            }
+            else if (Globals.language == "9")
+            {
+                lang = Globals.norseLanguage;
+            }
 
             // Codes 7 and 8 both map to "$", and any code outside 1 to 9 leaves the literal
             // "string".
