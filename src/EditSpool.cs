@@ -145,10 +145,10 @@ namespace Filamenteros
 
                             if (spoolCost != "")
                             {
-                                // int.Parse throws on non-numeric or out-of-range text such as
-                                // "12.5", ending the method before anything is saved; fields set
-                                // before it stay changed only in memory.
-                                outputListSpools[i - 1].Cost = int.Parse(spoolCost);
+                                // decimal.Parse throws on non-numeric text, ending the method
+                                // before anything is saved; fields set before it stay changed
+                                // only in memory.
+                                outputListSpools[i - 1].Cost = decimal.Parse(spoolCost);
                             }
 
                             if (spoolWeight != "")

@@ -127,11 +127,12 @@ namespace Filamenteros
 
                 // Input is compared exactly, so " 1", "01" or an empty line match nothing and the
                 // menu is simply redrawn.
-                choose = Console.ReadLine();
+                // The end of input counts as 9, Exit.
+                choose = Console.ReadLine() ?? "9";
                 if (choose == "1")
                 {
-                    // Each submenu loops until its "back" option breaks out. Any other input just
-                    // redraws the submenu.
+                    // Each submenu loops until its "back" option, or the end of input, breaks out.
+                    // Any other input just redraws the submenu.
                     while (true)
                     {
                         Console.Clear();
@@ -146,7 +147,7 @@ namespace Filamenteros
                         Console.WriteLine(" 5. " + language.Split(';')[14]);
                         Console.WriteLine("---------------------");
                         Console.Write(language.Split(';')[63] + " -> ");
-                        choose = Console.ReadLine();
+                        choose = Console.ReadLine() ?? "5";
 
                         if (choose == "1")
                         {
@@ -216,7 +217,7 @@ namespace Filamenteros
                         Console.WriteLine("---------------------");
                         Console.Write(language.Split(';')[63] + " -> ");
 
-                        choose = Console.ReadLine();
+                        choose = Console.ReadLine() ?? "5";
 
                         if (choose == "1")
                         {
@@ -280,7 +281,7 @@ namespace Filamenteros
                         Console.WriteLine(" 5. " + language.Split(';')[24]);
                         Console.WriteLine("---------------------");
                         Console.Write(language.Split(';')[63] + " -> ");
-                        choose = Console.ReadLine();
+                        choose = Console.ReadLine() ?? "5";
 
                         if (choose == "1")
                         {
@@ -345,7 +346,7 @@ namespace Filamenteros
                         Console.WriteLine("---------------------");
                         Console.Write(language.Split(';')[63] + " -> ");
 
-                        choose = Console.ReadLine();
+                        choose = Console.ReadLine() ?? "5";
                         if (choose == "1")
                         {
                             Console.Clear();
@@ -409,7 +410,7 @@ namespace Filamenteros
                         Console.WriteLine("---------------------");
                         Console.Write(language.Split(';')[63] + " -> ");
 
-                        choose = Console.ReadLine();
+                        choose = Console.ReadLine() ?? "5";
                         if (choose == "1")
                         {
                             Console.Clear();
@@ -487,7 +488,7 @@ namespace Filamenteros
                         Console.WriteLine(" 4. " + language.Split(';')[38]);
                         Console.WriteLine("---------------------");
                         Console.Write(language.Split(';')[63] + " -> ");
-                        choose = Console.ReadLine();
+                        choose = Console.ReadLine() ?? "4";
 
                         if (choose == "1")
                         {

@@ -99,9 +99,8 @@ namespace Filamenteros
 
             FileInfo gI = new FileInfo(pathModels);
             FileInfo sI = new FileInfo(pathSpools);
-            // Both files must be over 5 bytes. If there are models but no spools, the list shows
-            // as empty, even though the spool list is read and never used below.
-            if (gI.Length > 5 && sI.Length > 5)
+            // The models file must be over 5 bytes; the spool list is read but not needed here.
+            if (gI.Length > 5)
             {
                 var modelList = new List<ModelImage>();
                 var spoolList = new List<SpoolImage>();

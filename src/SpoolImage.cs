@@ -9,9 +9,9 @@ namespace Filamenteros
         public string Brand { get; set; }
         public string Color { get; set; }
         /// <summary>
-        /// Whole currency units only; fractional prices in the file do not fit an int.
+        /// A decimal, so a price such as 29.99 keeps its fraction.
         /// </summary>
-        public int Cost { get; set; }
+        public decimal Cost { get; set; }
         public int Weight { get; set; }
         public int WeightNow { get; set; }
         public int NozzleTemp { get; set; }

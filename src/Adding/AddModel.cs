@@ -85,6 +85,11 @@ namespace Filamenteros.Adding
                             model.FilamentUsed = spoolImage[i-1].Color;
                         }
                     }
+                    // A number that matches no spool leaves the model unpriced, so nothing is saved.
+                    if(model.FilamentUsed == null)
+                    {
+                        return;
+                    }
                     Console.ForegroundColor = ConsoleColor.Green;
                     Console.WriteLine (language.Split(';')[69]);
                     Console.ForegroundColor = ConsoleColor.White;

@@ -95,8 +95,7 @@ namespace Filamenteros.Adding
                     Console.Write (language.Split(';')[95] + ": ");
                     int sellingPrice = int.Parse (Console.ReadLine ());
                     Console.WriteLine();
-                    // The model is chosen by its 1-based position as typed, not by name. If no
-                    // number matches, the empty SellingImage is still saved.
+                    // The model is chosen by its 1-based position as typed, not by name.
                     for(int i = 1; i <= modelImage.Count; i++)
                     {
                         if(i.ToString() == modelName)
@@ -120,6 +119,11 @@ namespace Filamenteros.Adding
                             selling.printingTime = modelImage[i-1].Time;
                             Thread.Sleep(500);
                         }
+                    }
+                    // soldTimes is set only when a model matched; otherwise nothing is saved.
+                    if(selling.soldTimes == null)
+                    {
+                        return;
                     }
                     FileInfo filament = new FileInfo(filamentPath);
                     // An empty sales file has no JSON array to read, so a new one-item list is

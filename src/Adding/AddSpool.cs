@@ -62,7 +62,7 @@ namespace Filamenteros.Adding
                 Console.Write (language.Split(';')[40] + ": ");
                 spool.Color = Console.ReadLine();
                 Console.Write (language.Split(';')[41] + ": ");
-                spool.Cost = int.Parse (Console.ReadLine ());
+                spool.Cost = decimal.Parse (Console.ReadLine ());
                 Console.Write (language.Split(';')[42] + ": ");
                 spool.Weight = int.Parse (Console.ReadLine ());
                 Console.Write (language.Split(';')[43] + ": ");

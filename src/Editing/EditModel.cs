@@ -137,8 +137,9 @@ namespace Filamenteros.Editing
                                 models[i - 1].Cost = decimal.Parse(modelCost);
                             }
 
-                            // The used filament is a spool's number as ShowSpool lists it.
-                            if (modelFilament != "")
+                            // The used filament is a spool's number as ShowSpool lists it; an empty
+                            // spools file holds none.
+                            if (modelFilament != "" && spools != null)
                             {
                                 for (int j = 1; j <= spools.Count; j++)
                                 {

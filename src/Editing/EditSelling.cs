@@ -162,9 +162,8 @@ namespace Filamenteros.Editing
                             }
 
                             // spoolUsed is never read from the console here, so it stays null
-                            // unless it is set elsewhere. Null differs from "", so the loop runs
-                            // but matches nothing while the value is null.
-                            if (spoolUsed != "")
+                            // unless it is set elsewhere, and the spool list is not touched.
+                            if (!string.IsNullOrEmpty(spoolUsed))
                             {
                                 for (int j = 0; j <= spools.Count; j++)
                                 {

@@ -17,6 +17,7 @@ namespace Filamenteros.Tests
 
             Type("2\nBenchy\n15\n1:30\n", new AddModel().addModel);
             Type("\n", new AddModel().addModel);
+            Type("5\nBoat\n10\n1:00\n", new AddModel().addModel);
 
             var model = Assert.Single(JsonConvert.DeserializeObject<List<ModelImage>>(Read("dataModels.txt")));
             Assert.Equal("Benchy", model.Name);
@@ -43,14 +44,17 @@ namespace Filamenteros.Tests
             var models = JsonConvert.DeserializeObject<List<ModelImage>>(Read("dataModels.txt"));
             Assert.Equal(("Boat", 0.5m, "Orange", "15"), (models[0].Name, models[0].Cost, models[0].FilamentUsed, models[0].Consumption));
 
+            Write("dataSpools.txt", "");
+            Type("2\n\n\n\n\n1\n", new EditModel().editModel);
+            Assert.Equal("Orange", JsonConvert.DeserializeObject<List<ModelImage>>(Read("dataModels.txt"))[1].FilamentUsed);
+
             Type("1\nDeleteLine\n", new EditModel().editModel);
             Assert.Equal("Vase", Assert.Single(JsonConvert.DeserializeObject<List<ModelImage>>(Read("dataModels.txt"))).Name);
         }
 
         [Fact]
-        public void ShowModelsListsRows()
+        public void ShowModelsListsRowsWithoutSpools()
         {
-            Write("dataSpools.txt", Spools);
             Write("dataModels.txt", Models);
 
             var screen = Type("", new ShowModels().showModels);

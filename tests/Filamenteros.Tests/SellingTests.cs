@@ -23,6 +23,8 @@ namespace Filamenteros.Tests
             Write("userSettings.txt", "[{\"kwhPrice\":\"0.50\",\"currency\":\"7\",\"language\":\"1\"}]");
             new setupGlobals().readGlobals();
 
+            Type("7\n2\n12\n", new AddSelling().addSelling);
+            Assert.Equal("", Read("dataSelling.txt"));
             Type("1\n2\n12\n", new AddSelling().addSelling);
 
             var sale = Sale(0);
@@ -46,7 +48,6 @@ namespace Filamenteros.Tests
         [Fact]
         public void EditSellingScalesTheFilamentShareAndKeepsTheElectricityCost()
         {
-            Write("dataSpools.txt", Spools);
             Write("dataModels.txt", Models);
             Write("dataSelling.txt", Selling);
 

@@ -31,9 +31,9 @@ namespace Filamenteros.Tests
             Type("7\n", new EditSpool().editSpool);
             Assert.Equal(Spools, Read("dataSpools.txt"));
 
-            Type("2\n\nWhite\n\n\n120\n\n\n\n", new EditSpool().editSpool);
+            Type("2\n\nWhite\n19.99\n\n120\n\n\n\n", new EditSpool().editSpool);
             var spools = JsonConvert.DeserializeObject<List<SpoolImage>>(Read("dataSpools.txt"));
-            Assert.Equal("White", spools[1].Color);
+            Assert.Equal(("White", 19.99m), (spools[1].Color, spools[1].Cost));
             Assert.Equal(120, spools[1].WeightNow);
             Assert.Equal("Esun", spools[1].Brand);
 
@@ -45,11 +45,12 @@ namespace Filamenteros.Tests
         [Fact]
         public void ShowSpoolListsRowsWithTheRemainingShare()
         {
-            Write("dataSpools.txt", Spools);
+            Write("dataSpools.txt", Spools.Replace("\"Cost\":30", "\"Cost\":29.99"));
 
             var screen = Type("", new ShowSpool().showSpool);
 
             Assert.Contains(" 1   | Prusament     | Orange ", screen);
+            Assert.Contains("| 29.99   ($) |", screen);
             Assert.Contains("65.0%", screen);
             Assert.Contains(" 2   | Esun          | Black ", screen);
             Assert.Contains("30.0%", screen);

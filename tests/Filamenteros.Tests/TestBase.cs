@@ -55,7 +55,7 @@ namespace Filamenteros.Tests
         }
 
         /// <summary>
-        /// Runs the built program through its menu; the input must end in 9, or the menu spins.
+        /// Runs the built program through its menu until 9 or the end of the input.
         /// </summary>
         protected string RunProgram(string input)
         {
