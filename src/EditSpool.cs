@@ -98,7 +98,7 @@ namespace Filamenteros
                         Console.WriteLine();
                         // Typing exactly DeleteLine as the brand skips the other prompts; the
                         // match is case-sensitive.
-                        if (spoolBrand != "DeleteLine" && spoolBrand != "DeleteLine")
+                        if (spoolBrand != "DeleteLine")
                         {
                             Console.Write(languageToUse.Split(';')[52] + ": ");
                             spoolColor = Console.ReadLine();

@@ -33,7 +33,7 @@ namespace Filamenteros
                 Directory.CreateDirectory(Path.Combine(path, "Languages"));
                 // The settings file is written only when it is absent, so a user's saved price,
                 // currency and language survive later starts.
-                if (!File.Exists(Path.Combine(path, "userSettings.txt")) && !File.Exists(Path.Combine(path, "userSettings.txt")))
+                if (!File.Exists(Path.Combine(path, "userSettings.txt")))
                 {
                     // StreamWriter(path) creates or truncates the file and writes UTF-8. The using
                     // block flushes and closes it before other code reads it.
