@@ -66,7 +66,7 @@ namespace Filamenteros
             string folderPathRead = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             // Same file that the listing and the save step use; the read throws if the folder or
             // file does not exist.
-            string destinationPathRead = Path.Combine(Path.Combine(new[] { Path.Combine(folderPathRead, "FilamenterosApp") }), "dataSpools.txt");
+            string destinationPathRead = Path.Combine(Path.Combine(folderPathRead, "FilamenterosApp"), "dataSpools.txt");
 
             List<SpoolImage> outputListSpools = new List<SpoolImage>();
             outputListSpools = JsonConvert.DeserializeObject<List<SpoolImage>>(File.ReadAllText(destinationPathRead));

@@ -19,9 +19,7 @@ namespace Filamenteros
             // SpecialFolder.Personal is the user's Documents folder on Windows, so each Windows
             // account gets its own data set.
             string documentsPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            // Path.Combine with a single argument returns that argument unchanged, so this is
-            // simply Documents joined with "FilamenterosApp".
-            string path = Path.Combine(Path.Combine(documentsPath), "FilamenterosApp");
+            string path = Path.Combine(documentsPath, "FilamenterosApp");
             if (!File.Exists(Path.Combine(documentsPath, "FilamenterosApp")))
             {
                 // Directory.CreateDirectory does nothing if the folder already exists, so running

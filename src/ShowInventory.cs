@@ -51,9 +51,8 @@ namespace Filamenteros
                 language = Globals.norseLanguage;
             }
             string appFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            // The single-element Path.Combine(string[]) returns its one argument, so the path is
-            // Personal\FilamenterosApp\dataInventory.txt.
-            string pathInventory = Path.Combine(Path.Combine(new string[] { Path.Combine(appFolder, "FilamenterosApp") }), "dataInventory.txt");
+            // The path is Personal\FilamenterosApp\dataInventory.txt.
+            string pathInventory = Path.Combine(Path.Combine(appFolder, "FilamenterosApp"), "dataInventory.txt");
 
             int index = 1;
             // FileInfo.Length throws FileNotFoundException if the file is missing, so this relies

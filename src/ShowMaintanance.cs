@@ -53,7 +53,7 @@ namespace Filamenteros
             }
 
             string appFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            string pathMaintanance = Path.Combine(Path.Combine(new string[] { Path.Combine(appFolder, "FilamenterosApp") }), "dataMaintanance.txt");
+            string pathMaintanance = Path.Combine(Path.Combine(appFolder, "FilamenterosApp"), "dataMaintanance.txt");
 
             int index = 1;
 

@@ -91,7 +91,7 @@ namespace Filamenteros
             }
 
             string appFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            string appFolderPath = Path.Combine(new string[] { Path.Combine(appFolder, "FilamenterosApp") });
+            string appFolderPath = Path.Combine(appFolder, "FilamenterosApp");
             string pathModels = Path.Combine(appFolderPath, "dataModels.txt");
             string pathSpools = Path.Combine(appFolderPath, "dataSpools.txt");
 

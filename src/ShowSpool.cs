@@ -93,9 +93,8 @@ namespace Filamenteros
                 currencyCut = "¥";
             }
             string documentsPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            // Resolves to <Documents>/FilamenterosApp; the nested Combine calls with one argument
-            // add nothing to the path.
-            string documentsFolder = Path.Combine(Path.Combine (new string[] { Path.Combine (documentsPath, "FilamenterosApp") }));
+            // Resolves to <Documents>/FilamenterosApp.
+            string documentsFolder = Path.Combine (documentsPath, "FilamenterosApp");
             string directory = Path.Combine(documentsFolder, "dataSpools.txt");
             int entryCounter = 1;
             // FileInfo.Length throws FileNotFoundException if dataSpools.txt does not exist, so
@@ -156,7 +155,7 @@ namespace Filamenteros
         private decimal calculateRemaining(int entryCounter)
         {
             string documentsPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            string documentsFolder = Path.Combine(Path.Combine (new string[] { Path.Combine (documentsPath, "FilamenterosApp") }));
+            string documentsFolder = Path.Combine (documentsPath, "FilamenterosApp");
             string directory = Path.Combine(documentsFolder, "dataSpools.txt");
             decimal remaining;
             int entryCounterHere = 1;

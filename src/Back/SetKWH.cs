@@ -17,7 +17,7 @@ namespace Filamenteros.Back
             string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             var dataPath = Path.Combine(folderPath, "FilamenterosApp");
 
-            string path = Path.Combine(Path.Combine(dataPath), "userSettings.txt");
+            string path = Path.Combine(dataPath, "userSettings.txt");
 
             var settings = new List<SettingsImage>();
             settings = JsonConvert.DeserializeObject<List<SettingsImage>>(File.ReadAllText(path));

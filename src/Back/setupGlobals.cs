@@ -17,7 +17,7 @@ namespace Filamenteros.Back
             string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             var dataPath = Path.Combine(folderPath, "FilamenterosApp");
 
-            string path = Path.Combine(Path.Combine(dataPath), "userSettings.txt");
+            string path = Path.Combine(dataPath, "userSettings.txt");
 
             var settings = new List<SettingsImage>();
             // Entry 0 is required; an empty list or a missing file throws here.
@@ -27,15 +27,15 @@ namespace Filamenteros.Back
             Globals.currency = settings[0].currency;
             Globals.language = settings[0].language;
 
-            string pathFile2 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "Czech.txt");
-            string pathFile3 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "English.txt");
-            string pathFile4 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "Russian.txt");
-            string pathFile5 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "French.txt");
-            string pathFile6 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "Spanish.txt");
-            string pathFile7 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "Polish.txt");
-            string pathFile8 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "German.txt");
-            string pathFile9 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "Swedish.txt");
-            string pathFile10 = Path.Combine(Path.Combine(Path.Combine(dataPath), "Languages"), "Norse.txt");
+            string pathFile2 = Path.Combine(Path.Combine(dataPath, "Languages"), "Czech.txt");
+            string pathFile3 = Path.Combine(Path.Combine(dataPath, "Languages"), "English.txt");
+            string pathFile4 = Path.Combine(Path.Combine(dataPath, "Languages"), "Russian.txt");
+            string pathFile5 = Path.Combine(Path.Combine(dataPath, "Languages"), "French.txt");
+            string pathFile6 = Path.Combine(Path.Combine(dataPath, "Languages"), "Spanish.txt");
+            string pathFile7 = Path.Combine(Path.Combine(dataPath, "Languages"), "Polish.txt");
+            string pathFile8 = Path.Combine(Path.Combine(dataPath, "Languages"), "German.txt");
+            string pathFile9 = Path.Combine(Path.Combine(dataPath, "Languages"), "Swedish.txt");
+            string pathFile10 = Path.Combine(Path.Combine(dataPath, "Languages"), "Norse.txt");
 
             // Each loop keeps only the last line read, so every language file must hold its whole
             // table on its final line. An empty file leaves the global null.

@@ -56,7 +56,7 @@ namespace Filamenteros.Exporting
 			string documentsPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 			// The Exports subfolder has to exist already, because StreamWriter does not create
 			// directories.
-			string homeFolder = Path.Combine(Path.Combine (new string[] { Path.Combine (documentsPath, "FilamenterosApp") }));
+			string homeFolder = Path.Combine (documentsPath, "FilamenterosApp");
 			string homeSpools = Path.Combine(homeFolder, "dataSpools.txt");
 			string homeModels = Path.Combine(homeFolder, "dataModels.txt");
 			string homeInventory = Path.Combine(homeFolder, "dataInventory.txt");

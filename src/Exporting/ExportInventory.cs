@@ -57,7 +57,7 @@ namespace Filamenteros.Exporting
 				languageText = Globals.norseLanguage;
 			}
 			string documentsPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-			string homeFolder = Path.Combine(Path.Combine (new string[] { Path.Combine (documentsPath, "FilamenterosApp") }));
+			string homeFolder = Path.Combine (documentsPath, "FilamenterosApp");
 			string homeInventory = Path.Combine(homeFolder, "dataInventory.txt");
 			int i = 1;
 			

@@ -93,7 +93,7 @@ namespace Filamenteros.Showing
                 currencyCut = "¥";
             }
             string documentsPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            string documentsFolder = Path.Combine(Path.Combine (new string[] { Path.Combine (documentsPath, "FilamenterosApp") }));
+            string documentsFolder = Path.Combine (documentsPath, "FilamenterosApp");
             string directory = Path.Combine(documentsFolder, "dataSelling.txt");
             int entryCounter = 1;
             // Throws FileNotFoundException if dataSelling.txt is missing; 5 bytes or fewer is
@@ -250,7 +250,7 @@ namespace Filamenteros.Showing
                 currencyCut = "¥";
             }
             string documentsPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            string documentsFolder = Path.Combine(Path.Combine (new string[] { Path.Combine (documentsPath, "FilamenterosApp") }));
+            string documentsFolder = Path.Combine (documentsPath, "FilamenterosApp");
             string directory = Path.Combine(documentsFolder, "dataSelling.txt");
             int entryCounter = 1;
             FileInfo fileInfo = new FileInfo(directory);
