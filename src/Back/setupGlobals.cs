@@ -27,19 +27,19 @@ namespace Filamenteros.Back
             Globals.currency = settings[0].currency;
             Globals.language = settings[0].language;
 
-            string pathFile2 = Path.Combine(Path.Combine(dataPath, "Languages"), "Czech.txt");
-            string pathFile3 = Path.Combine(Path.Combine(dataPath, "Languages"), "English.txt");
-            string pathFile4 = Path.Combine(Path.Combine(dataPath, "Languages"), "Russian.txt");
-            string pathFile5 = Path.Combine(Path.Combine(dataPath, "Languages"), "French.txt");
-            string pathFile6 = Path.Combine(Path.Combine(dataPath, "Languages"), "Spanish.txt");
-            string pathFile7 = Path.Combine(Path.Combine(dataPath, "Languages"), "Polish.txt");
-            string pathFile8 = Path.Combine(Path.Combine(dataPath, "Languages"), "German.txt");
-            string pathFile9 = Path.Combine(Path.Combine(dataPath, "Languages"), "Swedish.txt");
-            string pathFile10 = Path.Combine(Path.Combine(dataPath, "Languages"), "Norse.txt");
+            string czechPath = Path.Combine(Path.Combine(dataPath, "Languages"), "Czech.txt");
+            string englishPath = Path.Combine(Path.Combine(dataPath, "Languages"), "English.txt");
+            string russianPath = Path.Combine(Path.Combine(dataPath, "Languages"), "Russian.txt");
+            string frenchPath = Path.Combine(Path.Combine(dataPath, "Languages"), "French.txt");
+            string spanishPath = Path.Combine(Path.Combine(dataPath, "Languages"), "Spanish.txt");
+            string polishPath = Path.Combine(Path.Combine(dataPath, "Languages"), "Polish.txt");
+            string germanPath = Path.Combine(Path.Combine(dataPath, "Languages"), "German.txt");
+            string swedishPath = Path.Combine(Path.Combine(dataPath, "Languages"), "Swedish.txt");
+            string norsePath = Path.Combine(Path.Combine(dataPath, "Languages"), "Norse.txt");
 
             // Each loop keeps only the last line read, so every language file must hold its whole
             // table on its final line. An empty file leaves the global null.
-            using (StreamReader sr = new StreamReader(pathFile2))
+            using (StreamReader sr = new StreamReader(czechPath))
             {
                 while (!sr.EndOfStream)
                 {
@@ -47,7 +47,7 @@ namespace Filamenteros.Back
                 }
             }
 
-            using (StreamReader sr = new StreamReader(pathFile3))
+            using (StreamReader sr = new StreamReader(englishPath))
             {
                 while (!sr.EndOfStream)
                 {
@@ -55,7 +55,7 @@ namespace Filamenteros.Back
                 }
             }
 
-            using (StreamReader sr = new StreamReader(pathFile4))
+            using (StreamReader sr = new StreamReader(russianPath))
             {
                 while (!sr.EndOfStream)
                 {
@@ -63,7 +63,7 @@ namespace Filamenteros.Back
                 }
             }
 
-            using (StreamReader sr = new StreamReader(pathFile5))
+            using (StreamReader sr = new StreamReader(frenchPath))
             {
                 while (!sr.EndOfStream)
                 {
@@ -71,7 +71,7 @@ namespace Filamenteros.Back
                 }
             }
 
-            using (StreamReader sr = new StreamReader(pathFile6))
+            using (StreamReader sr = new StreamReader(spanishPath))
             {
                 while (!sr.EndOfStream)
                 {
@@ -79,7 +79,7 @@ namespace Filamenteros.Back
                 }
             }
 
-            using (StreamReader sr = new StreamReader(pathFile7))
+            using (StreamReader sr = new StreamReader(polishPath))
             {
                 while (!sr.EndOfStream)
                 {
@@ -87,7 +87,7 @@ namespace Filamenteros.Back
                 }
             }
 
-            using (StreamReader sr = new StreamReader(pathFile8))
+            using (StreamReader sr = new StreamReader(germanPath))
             {
                 while (!sr.EndOfStream)
                 {
@@ -95,7 +95,7 @@ namespace Filamenteros.Back
                 }
             }
 
-            using (StreamReader sr = new StreamReader(pathFile9))
+            using (StreamReader sr = new StreamReader(swedishPath))
             {
                 while (!sr.EndOfStream)
                 {
@@ -105,7 +105,7 @@ namespace Filamenteros.Back
 
             // All nine files are opened, so any one that is missing throws, even when that
             // language is not selected.
-            using (StreamReader sr = new StreamReader(pathFile10))
+            using (StreamReader sr = new StreamReader(norsePath))
             {
                 while (!sr.EndOfStream)
                 {
