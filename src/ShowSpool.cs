@@ -94,18 +94,18 @@ namespace Filamenteros
             }
             string documentsPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             // Resolves to <Documents>/FilamenterosApp.
-            string documentsFolder = Path.Combine (documentsPath, "FilamenterosApp");
-            string directory = Path.Combine(documentsFolder, "dataSpools.txt");
+            string appFolderPath = Path.Combine (documentsPath, "FilamenterosApp");
+            string spoolsPath = Path.Combine(appFolderPath, "dataSpools.txt");
             int entryCounter = 1;
             // FileInfo.Length throws FileNotFoundException if dataSpools.txt does not exist, so
             // the file has to be created before this runs.
-            FileInfo fileInfo = new FileInfo(directory);
+            FileInfo fileInfo = new FileInfo(spoolsPath);
             // Files of 5 bytes or fewer count as empty; this covers an empty JSON array such as
             // "[]" and one with a few spaces around it.
             if(fileInfo.Length > 5)
             {
-                List<SpoolImage> user = new List<SpoolImage>();
-                user = JsonConvert.DeserializeObject<List<SpoolImage>>(File.ReadAllText(directory));
+                List<SpoolImage> userSpools = new List<SpoolImage>();
+                userSpools = JsonConvert.DeserializeObject<List<SpoolImage>>(File.ReadAllText(spoolsPath));
                 Console.WriteLine();
                 Console.Write(string.Format("{0, -5}", " ID"));
                 Console.Write("|");
@@ -129,7 +129,7 @@ namespace Filamenteros
                 Console.WriteLine("--------------------------------------------------------------------------------------------------------------------------------------");
                 // A file that holds the JSON literal null deserializes to null, and this loop
                 // would then throw.
-                foreach (var b in user)
+                foreach (var b in userSpools)
                 {
                     // calculateRemaining runs before WriteLine prints the row, but it sets the
                     // colour as a side effect, so this row prints in green, yellow or red.
@@ -155,15 +155,15 @@ namespace Filamenteros
         private decimal calculateRemaining(int entryCounter)
         {
             string documentsPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            string documentsFolder = Path.Combine (documentsPath, "FilamenterosApp");
-            string directory = Path.Combine(documentsFolder, "dataSpools.txt");
+            string appFolderPath = Path.Combine (documentsPath, "FilamenterosApp");
+            string spoolsPath = Path.Combine(appFolderPath, "dataSpools.txt");
             decimal remaining;
             int entryCounterHere = 1;
 
-            List<SpoolImage> user = new List<SpoolImage>();
-            user = JsonConvert.DeserializeObject<List<SpoolImage>>(File.ReadAllText(directory));
+            List<SpoolImage> userSpools = new List<SpoolImage>();
+            userSpools = JsonConvert.DeserializeObject<List<SpoolImage>>(File.ReadAllText(spoolsPath));
             
-            foreach (var b in user)
+            foreach (var b in userSpools)
             {
                 if(entryCounter == entryCounterHere)
                 {

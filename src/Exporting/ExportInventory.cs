@@ -66,12 +66,12 @@ namespace Filamenteros.Exporting
 			// branch.
 			if(fileInfo.Length > 5)
 			{
-				List<InventoryImage> user = new List<InventoryImage>();
-				user = JsonConvert.DeserializeObject<List<InventoryImage>>(File.ReadAllText(homeInventory));
+				List<InventoryImage> userInventory = new List<InventoryImage>();
+				userInventory = JsonConvert.DeserializeObject<List<InventoryImage>>(File.ReadAllText(homeInventory));
 				using (StreamWriter w = new StreamWriter(Path.Combine(Path.Combine(homeFolder, "Exports"), "InventoryExportCSV.csv")))
 				{
 					w.WriteLine("id;name;count;");
-					foreach (var b in user)
+					foreach (var b in userInventory)
 					{
 						w.WriteLine(i.ToString() + ";" + b.Item + ";" +  b.Count + "x;");
 						i++;

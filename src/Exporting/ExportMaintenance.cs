@@ -66,14 +66,14 @@ namespace Filamenteros.Exporting
 			// comparison.
 			if(fileInfo.Length > 5)
 			{
-				List<MaintananceImage> user = new List<MaintananceImage>();
-				user = JsonConvert.DeserializeObject<List<MaintananceImage>>(File.ReadAllText(homeMaintenance));
+				List<MaintananceImage> userMaintenance = new List<MaintananceImage>();
+				userMaintenance = JsonConvert.DeserializeObject<List<MaintananceImage>>(File.ReadAllText(homeMaintenance));
 				
 				// Throws DirectoryNotFoundException if the Exports folder does not exist.
 				using (StreamWriter w = new StreamWriter(Path.Combine(Path.Combine(homeFolder, "Exports"), "MaintenanceExportCSV.csv")))
 				{
 					w.WriteLine("id;action;priority;");
-					foreach (var b in user)
+					foreach (var b in userMaintenance)
 					{
 						w.WriteLine(i.ToString() + ";" + b.action + ";" +  b.priority + ";");
 						i++;

@@ -93,16 +93,16 @@ namespace Filamenteros.Showing
                 currencyCut = "¥";
             }
             string documentsPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            string documentsFolder = Path.Combine (documentsPath, "FilamenterosApp");
-            string directory = Path.Combine(documentsFolder, "dataSelling.txt");
+            string appFolderPath = Path.Combine (documentsPath, "FilamenterosApp");
+            string sellingPath = Path.Combine(appFolderPath, "dataSelling.txt");
             int entryCounter = 1;
             // Throws FileNotFoundException if dataSelling.txt is missing; 5 bytes or fewer is
             // treated as no data.
-            FileInfo fileInfo = new FileInfo(directory);
+            FileInfo fileInfo = new FileInfo(sellingPath);
             if(fileInfo.Length > 5)
             {
-                List<SellingImage> user = new List<SellingImage>();
-                user = JsonConvert.DeserializeObject<List<SellingImage>>(File.ReadAllText(directory));
+                List<SellingImage> userSelling = new List<SellingImage>();
+                userSelling = JsonConvert.DeserializeObject<List<SellingImage>>(File.ReadAllText(sellingPath));
                 Console.WriteLine();
                 // This sentence is fixed English text and is not looked up in the language table.
                 Console.WriteLine("All prices are shown as " + currencyCut);
@@ -129,7 +129,7 @@ namespace Filamenteros.Showing
                 Console.Write("|");
                 Console.WriteLine(string.Format("{0, -12}", " *SP"));
                 Console.WriteLine("------------------------------------------------------------------------------------------------------------------------------------");
-                foreach (var b in user)
+                foreach (var b in userSelling)
                 {
                     // Column widths match the header above; a value longer than its width pushes
                     // the later columns to the right rather than being cut.
@@ -250,15 +250,15 @@ namespace Filamenteros.Showing
                 currencyCut = "¥";
             }
             string documentsPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            string documentsFolder = Path.Combine (documentsPath, "FilamenterosApp");
-            string directory = Path.Combine(documentsFolder, "dataSelling.txt");
+            string appFolderPath = Path.Combine (documentsPath, "FilamenterosApp");
+            string sellingPath = Path.Combine(appFolderPath, "dataSelling.txt");
             int entryCounter = 1;
-            FileInfo fileInfo = new FileInfo(directory);
+            FileInfo fileInfo = new FileInfo(sellingPath);
             // Uses the same empty-file rule and the same missing-file exception as showSelling.
             if(fileInfo.Length > 5)
             {
-                List<SellingImage> user = new List<SellingImage>();
-                user = JsonConvert.DeserializeObject<List<SellingImage>>(File.ReadAllText(directory));
+                List<SellingImage> userSelling = new List<SellingImage>();
+                userSelling = JsonConvert.DeserializeObject<List<SellingImage>>(File.ReadAllText(sellingPath));
                 Console.WriteLine();
                 Console.Write(string.Format("{0, -5}", " ID"));
                 Console.Write("|");
@@ -280,7 +280,7 @@ namespace Filamenteros.Showing
                 Console.Write("|");
                 Console.WriteLine(string.Format("{0, -12}", " *SP"));
                 Console.WriteLine("------------------------------------------------------------------------------------------------------------------------------------");
-                foreach (var b in user)
+                foreach (var b in userSelling)
                 {
                     Console.WriteLine(" " + string.Format("{0, -3}", entryCounter) + " | " + string.Format("{0,-21}", b.name) + " | " + string.Format("{0, -26}", b.spoolName) + " | " + string.Format("{0, -5}", b.grams) + "(g) | " + string.Format("{0, -3 }", b.soldTimes) + " | " + string.Format("{0, -6}", b.electricityCost) + " | " + string.Format("{0, -10}", b.costToPrint) + " | " + string.Format("{0, -10}", b.profitOne) + " | " + string.Format("{0, -10}", b.profitAll) + " | " + string.Format("{0, -10}", b.sellingPrice));
                     Console.ForegroundColor = ConsoleColor.White;
