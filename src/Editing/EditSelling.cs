@@ -77,40 +77,34 @@ namespace Filamenteros.Editing
             var dataPath = Path.Combine(folderPath, "FilamenterosApp");
 
             string path = Path.Combine(dataPath, "dataSelling.txt");
-            // path and pathModels name the same file, so the list read here is the one overwritten
-            // on save.
-            string pathModels = Path.Combine(dataPath, "dataSelling.txt");
 
-            var models = new List<SellingImage>();
-            models = JsonConvert.DeserializeObject<List<SellingImage>>(File.ReadAllText(pathModels));
+            var sales = new List<SellingImage>();
+            sales = JsonConvert.DeserializeObject<List<SellingImage>>(File.ReadAllText(path));
 
             string pathSpool = Path.Combine(dataPath, "dataSpools.txt");
-            string pathModels2 = Path.Combine(dataPath, "dataModels.txt");
+            string pathModels = Path.Combine(dataPath, "dataModels.txt");
 
             var spools = new List<SpoolImage>();
             // The spool and model files are read before anything is checked, so a missing file
             // throws even when no edit follows.
             spools = JsonConvert.DeserializeObject<List<SpoolImage>>(File.ReadAllText(pathSpool));
 
-            var sellings = new List<ModelImage>();
-            sellings = JsonConvert.DeserializeObject<List<ModelImage>>(File.ReadAllText(pathModels2));
+            var models = new List<ModelImage>();
+            models = JsonConvert.DeserializeObject<List<ModelImage>>(File.ReadAllText(pathModels));
 
-            ModelImage mI = new ModelImage();
-            SpoolImage sI = new SpoolImage();
-            SellingImage sellings2 = new SellingImage();
             ShowSelling sh = new ShowSelling();
 
             // The sales list is shown first so the user can pick a row number.
             sh.showSellingWithout();
 
-            FileInfo fI = new FileInfo(pathModels);
+            FileInfo fI = new FileInfo(path);
 
             // A sales file of 5 bytes or less blocks editing.
             if (fI.Length > 5)
             {
                 Console.WriteLine("");
                 Console.Write($"{lang.Split(';')[82]}: ");
-                string lang3 = Console.ReadLine();
+                string saleToEdit = Console.ReadLine();
                 Console.WriteLine();
 
                 Console.ForegroundColor = ConsoleColor.Yellow;
@@ -119,13 +113,13 @@ namespace Filamenteros.Editing
                 Console.ForegroundColor = ConsoleColor.White;
                 Console.WriteLine();
 
-                for (int i = 1; i <= models.Count; i++)
+                for (int i = 1; i <= sales.Count; i++)
                 {
                     // Matches the typed text against 1..Count as a string, so " 2" or "02" selects
                     // nothing and nothing is saved.
-                    if (i.ToString() == lang3){
+                    if (i.ToString() == saleToEdit){
 
-                        ogCons = models[i-1].grams;
+                        ogCons = sales[i-1].grams;
 
                         Console.Write($"{lang.Split(';')[97]}: ");
                         name = Console.ReadLine();
@@ -152,13 +146,13 @@ namespace Filamenteros.Editing
                         {
                             // Removing the row inside the loop shrinks the list and shifts later
                             // rows down, so the loop can keep running.
-                            models.RemoveAt(i - 1);
+                            sales.RemoveAt(i - 1);
                         }
                         else if (name != "DeleteLine")
                         {
                             if(name != "")
                             {
-                                models[i - 1].name = name;
+                                sales[i - 1].name = name;
                             }
 
                             // spoolUsed is never read from the console here, so it stays null
@@ -169,7 +163,7 @@ namespace Filamenteros.Editing
                                 {
                                     if (j.ToString() == spoolUsed)
                                     {
-                                        models[i - 1].spoolName = spools[j - 1].Color;
+                                        sales[i - 1].spoolName = spools[j - 1].Color;
                                     }
                                 }
                             }
@@ -177,46 +171,46 @@ namespace Filamenteros.Editing
                             // An empty answer keeps the stored value for that field.
                             if(Cons != "")
                             {
-                                models[i - 1].grams = Cons;
+                                sales[i - 1].grams = Cons;
                             }
 
                             if(ST != "")
                             {
-                                models[i - 1].soldTimes = ST;
+                                sales[i - 1].soldTimes = ST;
                             }
 
                             if(SP != "")
                             {
-                                models[i - 1].sellingPrice = SP;
+                                sales[i - 1].sellingPrice = SP;
                             }
 
                             // With no new grams given, Cons equals the old grams and the cost
                             // ratio below becomes 1.
                             if(Cons == "")
                             {
-                                Cons = models[i - 1].grams;
+                                Cons = sales[i - 1].grams;
                             }
 
                             // Electricity cost is taken out so only the filament part is scaled by
                             // weight. For example, a cost of 5.00 with 1.00 electricity and grams
                             // going from 100 to 150 gives 4.00 / 100 * 150 = 6.00.
-                            decimal onlyFilament = decimal.Parse(models[i - 1].costToPrint.ToString()) - decimal.Parse(models[i - 1].electricityCost.ToString());
+                            decimal onlyFilament = sales[i - 1].costToPrint - decimal.Parse(sales[i - 1].electricityCost);
                             // ogCons of "0" throws DivideByZeroException, and non-numeric grams
                             // throw FormatException. The parse follows the current culture.
                             // The electricity cost is added back to the scaled filament share.
-                            decimal newCostToPrint = Math.Round((onlyFilament / decimal.Parse(ogCons) * decimal.Parse(Cons)), 2) + decimal.Parse(models[i - 1].electricityCost);
+                            decimal newCostToPrint = Math.Round((onlyFilament / decimal.Parse(ogCons) * decimal.Parse(Cons)), 2) + decimal.Parse(sales[i - 1].electricityCost);
 
                             // Profit comes from the new cost to print. For example,
                             // 10.00 - 5.00 = 5.00 per sale.
-                            decimal ProfitOne = Math.Round((decimal.Parse(models[i - 1].sellingPrice.ToString()) - newCostToPrint), 2);
+                            decimal ProfitOne = Math.Round((decimal.Parse(sales[i - 1].sellingPrice) - newCostToPrint), 2);
 
                             // Total profit is the profit per sale times the number sold, for
                             // example 5.00 * 3 = 15.00.
-                            decimal ProfitAll = Math.Round(ProfitOne * decimal.Parse(models[i - 1].soldTimes.ToString()), 2);
+                            decimal ProfitAll = Math.Round(ProfitOne * decimal.Parse(sales[i - 1].soldTimes), 2);
 
-                            models[i - 1].costToPrint = newCostToPrint;
-                            models[i - 1].profitOne = ProfitOne.ToString();
-                            models[i - 1].profitAll = ProfitAll.ToString();
+                            sales[i - 1].costToPrint = newCostToPrint;
+                            sales[i - 1].profitOne = ProfitOne.ToString();
+                            sales[i - 1].profitAll = ProfitAll.ToString();
                         }
 
                         Console.WriteLine($"{lang.Split(';')[59]}");
@@ -224,11 +218,11 @@ namespace Filamenteros.Editing
 
                         // Saving happens inside the loop only when a row matched, so a bad row
                         // number leaves the file untouched.
-                        var newJSON = JsonConvert.SerializeObject(models);
+                        var newJSON = JsonConvert.SerializeObject(sales);
                         File.WriteAllText(path, newJSON);
 
                         Console.ForegroundColor = ConsoleColor.Green;
-                        Console.WriteLine($"{lang.Split(';')[60]}: {lang3}");
+                        Console.WriteLine($"{lang.Split(';')[60]}: {saleToEdit}");
                         Console.ForegroundColor = ConsoleColor.White;
                         Thread.Sleep(1000);
                         Console.Clear();
