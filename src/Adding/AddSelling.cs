@@ -60,9 +60,9 @@ namespace Filamenteros.Adding
             // The Personal folder is the user's documents folder, and all data files live under
             // FilamenterosApp inside it.
             string path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal); //dokumenty
-            string resources = Path.Combine(Path.Combine(path, "FilamenterosApp"));
-            string filamentPath = Path.Combine(resources, "dataSelling.txt");
-            List <SellingImage> image = new List<SellingImage> ();
+            string resources = Path.Combine(path, "FilamenterosApp");
+            string sellingPath = Path.Combine(resources, "dataSelling.txt");
+            List <SellingImage> sellingImage = new List<SellingImage> ();
             string spoolPath = Path.Combine(resources, "dataSpools.txt");
             string modelPath = Path.Combine(resources, "dataModels.txt");
             List <SpoolImage> spoolImage = new List<SpoolImage>();
@@ -71,8 +71,6 @@ namespace Filamenteros.Adding
             spoolImage = JsonConvert.DeserializeObject<List<SpoolImage>>(File.ReadAllText(spoolPath));
             List <ModelImage> modelImage = new List<ModelImage> ();
             modelImage = JsonConvert.DeserializeObject<List<ModelImage>>(File.ReadAllText(modelPath));
-            ModelImage modelImageEdit = new ModelImage();
-            SpoolImage spoolImageEdit = new SpoolImage();
             SellingImage selling = new SellingImage();
             ShowModels sh = new ShowModels ();
             sh.showModels ();
@@ -115,7 +113,7 @@ namespace Filamenteros.Adding
                             selling.profitAll = ((sellingPrice - (modelImage[i-1].Cost + wattage * int.Parse (split[0]) / 1000 * kwh)) * soldTimes).ToString();
                             // Adds the model's cost to the electricity cost, which was already
                             // rounded to two decimals and stored as text.
-                            selling.costToPrint = decimal.Parse(modelImage[i-1].Cost.ToString()) + decimal.Parse (selling.electricityCost);
+                            selling.costToPrint = modelImage[i-1].Cost + decimal.Parse (selling.electricityCost);
                             selling.printingTime = modelImage[i-1].Time;
                             Thread.Sleep(500);
                         }
@@ -125,19 +123,19 @@ namespace Filamenteros.Adding
                     {
                         return;
                     }
-                    FileInfo filament = new FileInfo(filamentPath);
+                    FileInfo sellingInfo = new FileInfo(sellingPath);
                     // An empty sales file has no JSON array to read, so a new one-item list is
                     // written. Otherwise the stored list is read, the sale is appended and the
                     // whole file is rewritten.
-                    if(filament.Length == 0)
+                    if(sellingInfo.Length == 0)
                     {
                         Console.ForegroundColor = ConsoleColor.Green;
                         Console.WriteLine (language.Split(';')[96]);
                         Console.ForegroundColor = ConsoleColor.White;
                         Thread.Sleep(500);
-                        image.Add (selling);
-                        string json = JsonConvert.SerializeObject (image);
-                        File.WriteAllText (filamentPath, json);
+                        sellingImage.Add (selling);
+                        string json = JsonConvert.SerializeObject (sellingImage);
+                        File.WriteAllText (sellingPath, json);
                         Console.Clear();
                     }
                     else
@@ -145,10 +143,10 @@ namespace Filamenteros.Adding
                         Console.ForegroundColor = ConsoleColor.Green;
                         Console.WriteLine (language.Split(';')[96]);
                         Console.ForegroundColor = ConsoleColor.White;
-                        image = JsonConvert.DeserializeObject<List<SellingImage>>(File.ReadAllText(filamentPath));
-                        image.Add (selling);
-                        string json = JsonConvert.SerializeObject (image);
-                        File.WriteAllText (filamentPath, json);
+                        sellingImage = JsonConvert.DeserializeObject<List<SellingImage>>(File.ReadAllText(sellingPath));
+                        sellingImage.Add (selling);
+                        string json = JsonConvert.SerializeObject (sellingImage);
+                        File.WriteAllText (sellingPath, json);
                         Thread.Sleep(500);
                         Console.Clear();
                     }
