@@ -169,7 +169,7 @@ namespace Filamenteros
                 {
                     // Share left, rounded to one decimal. Example: WeightNow 650 and Weight 1000
                     // give 65.0, which is green. A Weight of 0 throws DivideByZeroException.
-                    remaining = Math.Round((decimal.Parse(b.WeightNow.ToString()) / decimal.Parse(b.Weight.ToString())) * 100, 1);
+                    remaining = Math.Round(((decimal)b.WeightNow / b.Weight) * 100, 1);
                     // Bands: 65 and above is green, 35 up to below 65 is yellow, anything lower is
                     // red, including negative values.
                     if (remaining >= 65)

@@ -37,9 +37,9 @@ namespace Filamenteros.Back
             Console.Write("Select your currency: ");
             // The input is saved as typed, with no check, so anything other than 1 to 9 makes
             // every currency display fall back to "string".
-            String stringS = Console.ReadLine();
+            String currencyChoice = Console.ReadLine();
 
-            settings[0].currency = stringS;
+            settings[0].currency = currencyChoice;
 
             // Only the file changes; Globals.currency keeps its old value until readGlobals runs
             // again.

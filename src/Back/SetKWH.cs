@@ -25,9 +25,9 @@ namespace Filamenteros.Back
             Console.Write("Set kWh price (example: 0,12): ");
             // Parsing follows the current culture, so "0,12" is accepted only where the comma is
             // the decimal mark. Invalid input throws before anything is saved.
-            String wh = Decimal.Parse(Console.ReadLine()).ToString();
+            String price = Decimal.Parse(Console.ReadLine()).ToString();
 
-            settings[0].kwhPrice = wh;
+            settings[0].kwhPrice = price;
 
             // Globals.kwhPrice is not refreshed here, so the new price takes effect after the next
             // readGlobals.

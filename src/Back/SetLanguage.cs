@@ -79,9 +79,9 @@ namespace Filamenteros.Back
             Console.Write("Select your language: ");
             // The choice is stored without checking it, and only 1 to 9 are recognised when the
             // program reads it.
-            String stringS = Console.ReadLine();
+            String languageChoice = Console.ReadLine();
 
-            settings[0].language = stringS;
+            settings[0].language = languageChoice;
 
             // Globals.language is not updated here, so the interface keeps the old language until
             // readGlobals runs again.
