@@ -57,10 +57,10 @@ namespace Filamenteros
             int index = 1;
             // FileInfo.Length throws FileNotFoundException if the file is missing, so this relies
             // on the folder setup at startup having created the data file.
-            FileInfo gI = new FileInfo(pathInventory);
+            FileInfo fI = new FileInfo(pathInventory);
             // A file of 5 bytes or less is treated as empty. Longer content that is not valid JSON
             // makes DeserializeObject throw rather than reach the message below.
-            if (gI.Length > 5)
+            if (fI.Length > 5)
             {
                 var inventoryList = new List<InventoryImage>();
 

@@ -57,10 +57,10 @@ namespace Filamenteros
 
             int index = 1;
 
-            FileInfo gI = new FileInfo(pathMaintanance);
+            FileInfo fI = new FileInfo(pathMaintanance);
             // The same rule as the other listings applies here: 5 bytes or less counts as empty,
             // and a missing file throws from Length.
-            if (gI.Length > 5)
+            if (fI.Length > 5)
             {
                 var maintananceImageList = new List<MaintananceImage>();
 

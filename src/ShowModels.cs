@@ -97,10 +97,9 @@ namespace Filamenteros
 
             int index = 1;
 
-            FileInfo gI = new FileInfo(pathModels);
-            FileInfo sI = new FileInfo(pathSpools);
+            FileInfo fI = new FileInfo(pathModels);
             // The models file must be over 5 bytes; the spool list is read but not needed here.
-            if (gI.Length > 5)
+            if (fI.Length > 5)
             {
                 var modelList = new List<ModelImage>();
                 var spoolList = new List<SpoolImage>();

@@ -98,26 +98,26 @@ namespace Filamenteros.Exporting
             string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             var dataPath = Path.Combine(folderPath, "FilamenterosApp");
 
-            string pathModels = Path.Combine(dataPath, "dataSelling.txt");
+            string path = Path.Combine(dataPath, "dataSelling.txt");
             int selID = 1;
 
-            FileInfo fI = new FileInfo(pathModels);
+            FileInfo fI = new FileInfo(path);
 
             // A file of 5 bytes or less counts as having no sales, which includes "[]". A missing
             // file throws when Length is read.
             if (fI.Length > 5)
             {
-                var models = new List<SellingImage>();
-                models = JsonConvert.DeserializeObject<List<SellingImage>>(File.ReadAllText(pathModels));
+                var sales = new List<SellingImage>();
+                sales = JsonConvert.DeserializeObject<List<SellingImage>>(File.ReadAllText(path));
 
                 using (var sw = new StreamWriter(Path.Combine(Path.Combine(dataPath, "Exports"), "SellingExportCSV.csv")))
                 {
                     sw.WriteLine("id;name;usedSpool;grams;soldTime;electricityCost;costToPrint;profitOnOne;profitOnAll;sellingPrice;");
-                    foreach (SellingImage mI in models)
+                    foreach (SellingImage sI in sales)
                     {
                         // Unlike the model and spool exports, no currency suffix or rounding is
                         // added here. Every value is written exactly as stored.
-                        sw.WriteLine($"{selID};{mI.name};{mI.spoolName};{mI.grams};{mI.soldTimes};{mI.electricityCost};{mI.costToPrint};{mI.profitOne};{mI.profitAll};{mI.sellingPrice};");
+                        sw.WriteLine($"{selID};{sI.name};{sI.spoolName};{sI.grams};{sI.soldTimes};{sI.electricityCost};{sI.costToPrint};{sI.profitOne};{sI.profitAll};{sI.sellingPrice};");
                         selID += 1;
                     }
                 }
